@@ -48,7 +48,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static string persistentDataPath =>
+        public static string persistentDataPath { get; } =
             Directory.CreateDirectory(Path.Combine(
                 Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "game")).FullName;
 
@@ -61,7 +61,8 @@ namespace UnityEngine
 
     public static class JsonUtility
     {
-        public static string ToJson(object obj) =>
-            JsonSerializer.Serialize(obj, obj.GetType(), new JsonSerializerOptions { IncludeFields = true });
+        static readonly JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
+
+        public static string ToJson(object obj) => JsonSerializer.Serialize(obj, obj.GetType(), options);
     }
 }
