@@ -50,26 +50,20 @@ GameObject[] objects = { player, level, gold, checkpoint, fire, door };
 Send("Start");
 Frame();
 Print("arrived");
-
 Enter(gold);
 Print("gold");
-
 Enter(checkpoint);
 Print($"checkpoint (unlocked {GlobalClass.Instance.isCheckpoint1})");
-
 for (float end = Time.time + 3; Time.time < end; Frame())
 {
     fire.SendMessage("OnTriggerStay", playerCollider);
 }
 Print("fire");
-
 Enter(door);
 for (int i = 0; i < 10; i++) Frame();
 Print($"door ({loadingText.text}, bar {loading.fillAmount:F1})");
-
 Enter(door);
 Print("door again");
-return 0;
 
 GameObject Marker(string name, float x, float y, float z)
 {
