@@ -96,6 +96,9 @@ public class StandardAssetsTests : Level
         Send(voices, "FixedUpdate");
         Assert.Same(voices.deathSounds[0], player.clip);
         Assert.True(State.isHurt && State.isSwearing);
+        player.Stop();
+        Send(voices, "FixedUpdate");
+        Assert.False(player.isPlaying);
         State.isDead = false;
         Send(voices, "FixedUpdate");
         Assert.Equal((voices.hurtSounds[0], 1f), (player.clip, player.volume));

@@ -109,8 +109,7 @@ public class CenematicFinal : MonoBehaviour {
 		}
 
 
-		// The text and colour are reassigned every frame of this window, but line 149 resets the
-		// colour to white right after, so blue never shows at render.
+		// The text and colour are reassigned every frame of this window.
 		if (animIndex > 1850 && animIndex <1900) 
 		{
 			dialogue.color = Color.blue;
@@ -154,9 +153,10 @@ public class CenematicFinal : MonoBehaviour {
 		}
 
 
-		// Runs every frame and overrides any colour set above, leaving only the text changes
-		// visible.
-		dialogue.color = Color.white;
+		if (animIndex == 3500)
+		{
+			dialogue.color = Color.white;
+		}
 		// The closing line is built up word by word at 50-frame steps.
 		if (animIndex == 3500)
 		{

@@ -20,10 +20,11 @@ public class CharacterVoices : MonoBehaviour {
 	/// </summary>
 	void FixedUpdate () {
 
-		// isDead is never cleared here, so while it holds a random death sound restarts every
-		// physics step.
+		// isDead is never cleared here, so a death clip is started once and not restarted while
+		// it holds.
 		if (GlobalClass.Instance.isDead)
 		{
+			if (System.Array.IndexOf(deathSounds, musicPlayer.clip) >= 0) return;
 			Debug.Log("dead");
 			int n = Random.Range(0, deathSounds.Length);
 			musicPlayer.clip = deathSounds[n];
