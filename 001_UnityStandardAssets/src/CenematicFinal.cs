@@ -153,13 +153,10 @@ public class CenematicFinal : MonoBehaviour {
 		}
 
 
+		// The closing line is white, built up word by word at 50-frame steps.
 		if (animIndex == 3500)
 		{
 			dialogue.color = Color.white;
-		}
-		// The closing line is built up word by word at 50-frame steps.
-		if (animIndex == 3500)
-		{
 			dialogue.text = "Mrityu";
 		}
 
