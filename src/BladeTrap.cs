@@ -4,12 +4,12 @@ using System.Collections.Generic;
 public class BladeTrap : MonoBehaviour
 {
     Transform[] renderObjects;
-    List<Transform> arrayOfInts;
+    List<Transform> descendants;
     int count;
     // Use this for initialization
     void Start()
     {
-        arrayOfInts = new List<Transform>();
+        descendants = new List<Transform>();
         // Collects every descendant depth-first, parent before its children; count equals the list
         // length, so two children with one child each give 4.
         count = CountChildren(transform);
@@ -18,7 +18,7 @@ public class BladeTrap : MonoBehaviour
             // Descendants without a Renderer throw here and are skipped by the empty catch.
             try
             {
-                Renderer rend = arrayOfInts[i].GetComponent<Renderer>();
+                Renderer rend = descendants[i].GetComponent<Renderer>();
                 rend.enabled = false;
             }
             catch (System.Exception e)
@@ -36,7 +36,7 @@ public class BladeTrap : MonoBehaviour
         foreach (Transform child in current)
         {
             Debug.Log("Child: " + child);
-            arrayOfInts.Add(child);
+            descendants.Add(child);
             total += 1;
             total += CountChildren(child);
         }
@@ -64,7 +64,7 @@ public class BladeTrap : MonoBehaviour
             {
                 try
                 {
-                    Renderer rend = arrayOfInts[i].GetComponent<Renderer>();
+                    Renderer rend = descendants[i].GetComponent<Renderer>();
                     rend.enabled = true;
                 }
                 catch (System.Exception e)
@@ -89,7 +89,7 @@ public class BladeTrap : MonoBehaviour
             {
                 try
                 {
-                    Renderer rend = arrayOfInts[i].GetComponent<Renderer>();
+                    Renderer rend = descendants[i].GetComponent<Renderer>();
                     rend.enabled = false;
                 }
                 catch (System.Exception e)
