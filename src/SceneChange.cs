@@ -16,9 +16,9 @@ public class SceneChange : MonoBehaviour {
 
     AsyncOperation async;
 
-    GameObject go1;
-    GameObject go2;
-    GameObject go3;
+    GameObject loadingObject;
+    GameObject loadingBackgroundObject;
+    GameObject loadingTextObject;
 
 
     /// <summary>
@@ -37,12 +37,12 @@ public class SceneChange : MonoBehaviour {
     public void LoadingStarted()
     {
 		GlobalClass.Instance.isLoading = true;
-		go1 = GameObject.FindGameObjectWithTag ("Loading");
-		go2 = GameObject.FindGameObjectWithTag ("LoadingBackground");
-        go3 = GameObject.FindGameObjectWithTag("LoadingText");
-		loading = go1.GetComponent<Image> ();
-		loadingBackground = go2.GetComponent<Image> ();
-        loadingText = go3.GetComponent<Text>();
+		loadingObject = GameObject.FindGameObjectWithTag ("Loading");
+		loadingBackgroundObject = GameObject.FindGameObjectWithTag ("LoadingBackground");
+        loadingTextObject = GameObject.FindGameObjectWithTag("LoadingText");
+		loading = loadingObject.GetComponent<Image> ();
+		loadingBackground = loadingBackgroundObject.GetComponent<Image> ();
+        loadingText = loadingTextObject.GetComponent<Text>();
         Color _color = loadingBackground.color;
         _color.a = 0.9f;
         loadingBackground.color = _color;
