@@ -12,17 +12,17 @@ public class rotateAllObjects : MonoBehaviour {
 	
 	
 	private int numObjs;
-	private float[] r;
+	private float[] speedMultipliers;
 	
 
 	void  Start (){
 		numObjs = objs.Length;
-		r = new float[numObjs];
+		speedMultipliers = new float[numObjs];
 		for(var i=0; i<numObjs; i++)
 		{ 
 		    // Each multiplier lies in 1 to 1 + randomSpeedPercent/100; with 20, an object spins up
 		    // to 1.2 times faster.
-		    r[i] = 1+Random.value*(randomSpeedPercent/100);
+		    speedMultipliers[i] = 1+Random.value*(randomSpeedPercent/100);
         }
 	}
 	
@@ -30,7 +30,7 @@ public class rotateAllObjects : MonoBehaviour {
 		for(var i=0; i<numObjs; i++)
 		{
 		 	// Rotation is per frame, not per second, so speed follows frame rate.
-		 	objs[i].transform.Rotate(new Vector3 (rotationAmountX*r[i], rotationAmountY*r[i], rotationAmountZ*r[i]));	
+		 	objs[i].transform.Rotate(new Vector3 (rotationAmountX*speedMultipliers[i], rotationAmountY*speedMultipliers[i], rotationAmountZ*speedMultipliers[i]));	
 		}
 	}
 	
