@@ -14,8 +14,7 @@ public class FS_rotateThis : MonoBehaviour {
 	}
 	
 	void Update () {
-		bool Local = true;
-		if(local == Local)
+		if(local)
 		transform.Rotate(new Vector3(rotationSpeedX, rotationSpeedY, rotationSpeedZ) * Time.deltaTime);
 		// Only false local rotates about world axes.
 		if(!local)
