@@ -9,7 +9,7 @@ public class AnimationSpeed : MonoBehaviour {
 	
 	public void  FixedUpdate (){
 			// Only triggers once Time.time has passed NextChange; the branch is empty.
-			if (!(NextChange >= Time.time))
+			if (NextChange < Time.time)
 			{
 			}
 	}
