@@ -114,7 +114,7 @@ public class CenematicFinal : MonoBehaviour {
 		{
 			dialogue.color = Color.blue;
 			dialogue.text = "Jack: Jay is dead! what will you do now?";
-			Camera.main.transform.position += new Vector3(0.06f, 0.02f,0f);;
+			Camera.main.transform.position += new Vector3(0.06f, 0.02f,0f);
 		}
 
 		if (animIndex > 2200 && animIndex <2250) 
